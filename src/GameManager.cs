@@ -20,6 +20,8 @@ public class GameManager
     {
         File.WriteAllText(Path.Combine(Application.persistentDataPath, "save.txt"), inventoryManager.diamond.ToString());
         if (notify)
+        {
             NortificationCommon("已保存");
+        }
     }
 }
