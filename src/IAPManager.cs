@@ -88,7 +88,7 @@ public class IAPManager : IStoreListener
         return PurchaseProcessingResult.Complete;
     }
 
-    public void OnPurchaseFailed(UnityEngine.Purchasing.Product i, PurchaseFailureReason p)
+    public void OnPurchaseFailed(UnityEngine.Purchasing.Product product, PurchaseFailureReason failureReason)
     {
     }
 }

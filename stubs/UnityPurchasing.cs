@@ -92,7 +92,7 @@ namespace UnityEngine.Purchasing
         void OnInitialized(IStoreController controller, IExtensionProvider extensions);
         void OnInitializeFailed(InitializationFailureReason error);
         PurchaseProcessingResult ProcessPurchase(PurchaseEventArgs args);
-        void OnPurchaseFailed(Product i, PurchaseFailureReason p);
+        void OnPurchaseFailed(Product product, PurchaseFailureReason failureReason);
     }
 
     public class Store : IStoreController, IExtensionProvider
